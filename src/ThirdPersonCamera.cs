@@ -13,13 +13,13 @@ public class ThirdPersonCamera : MonoBehaviour
     public float Yaw = 0f;
     public float Pitch = 15f;
     public MinMax PitchThreshold = new MinMax(-30f, 70f);
-    public float MouseSensitivity = 180f;
+    public float MouseSensitivity = 3f;
 
     // Distance
     [Header("Distance")]
     public float Distance = 4.5f;
     public MinMax DistanceThreshold = new MinMax(1.5f, 7.5f);
-    public float ZoomSpeed = 6f;
+    public float ZoomSpeed = 0.1f;
 
     // Smoothing
     [Header("Smoothing")]
@@ -54,7 +54,7 @@ public class ThirdPersonCamera : MonoBehaviour
         if (!Target) { return; }
 
         Mouse mouse = Mouse.current;
-        Vector2 delta = mouse.delta.ReadValue() * MouseSensitivity * Time.deltaTime;
+        Vector2 delta = mouse.delta.ReadValue() * MouseSensitivity;
 
         Yaw += delta.x;
         // Subtracting delta.y makes moving the mouse up tilt the view up.
@@ -63,7 +63,7 @@ public class ThirdPersonCamera : MonoBehaviour
         float scroll = mouse.scroll.ReadValue().y;
         if (Mathf.Abs(scroll) > 0.01f)
         {
-            Distance -= scroll * (ZoomSpeed * Time.deltaTime);
+            Distance -= scroll * ZoomSpeed;
             Distance = Mathf.Clamp(Distance, DistanceThreshold.Min, DistanceThreshold.Max);
         }
 

@@ -134,9 +134,7 @@ public struct RaycastHit
 
 public struct LayerMask
 {
-    public int value;
-
-    public static implicit operator LayerMask(int value) => new() { value = value };
+    public static implicit operator LayerMask(int value) => new();
 }
 
 public enum QueryTriggerInteraction { Ignore }

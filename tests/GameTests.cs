@@ -62,6 +62,8 @@ public class GameTests
 
         Assert.Same(newer, Singleton.Instance);
         Assert.False(older);
+        Singleton.Destroy(newer);
+        Assert.True(Singleton.Instance);
     }
 
     [Fact]
@@ -71,10 +73,10 @@ public class GameTests
         new GameObject { tag = "Player" }.transform.position = new(-1000, 0, 0);
         Make<BoxCollider>(-1000, 1.2f, -3);
         ThirdPersonCamera follow = Make<ThirdPersonCamera>(0);
-        (Time.deltaTime, Mouse.current.delta.value, Mouse.current.scroll.value) = (0.02f, new(25, -1000), new(0, -1000));
+        (Time.deltaTime, Mouse.current.delta.value, Mouse.current.scroll.value) = (0.01f, new(25, -1000), new(0, -40));
         alone.gameObject.SendMessage("LateUpdate");
         follow.gameObject.SendMessage("LateUpdate");
-        Assert.Equal((90f, 70f, 7.5f), (follow.Yaw, follow.Pitch, follow.Distance));
+        Assert.Equal((75f, 70f, 7.5f), (follow.Yaw, follow.Pitch, follow.Distance));
 
         // 7.5 behind the pivot but for the wall, whose face is at z -2.5.
         (Mouse.current.delta.value, follow.Yaw, follow.Pitch) = (default, 0, 0);
