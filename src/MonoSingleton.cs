@@ -18,7 +18,7 @@ public class MonoSingleton<T> : MonoBehaviour where T : MonoSingleton<T>
 
     protected virtual void Awake()
     {
-        if (_instance != null && _instance != (T)this)
+        if (_instance != null && _instance != this)
         {
             // Only the older component is destroyed, not its GameObject.
             Destroy(_instance);
